@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class Exit : MonoBehaviour
+{
+    public Sprite Normal;
+    public Sprite Hover;
+
+    private SpriteRenderer sr;
+
+    // Use this for initialization
+    void Start()
+    {
+        sr = GetComponent<SpriteRenderer>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    void OnMouseEnter()
+    {
+        sr.sprite = Hover;
+    }
+
+    void OnMouseExit()
+    {
+        sr.sprite = Normal;
+    }
+
+    void OnMouseDown()
+    {
+        //quit the game
+        Application.Quit();
+    }
+}
