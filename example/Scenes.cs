@@ -31,7 +31,7 @@ public static class Scenes
         Add<MenuMusic>(menu);
         Button<Play>("Play", -4);
         Button<Exit>("Exit", 0);
-        Button<Credits>("Credits", 4);
+        Button<Credits>("Credits", 4).CreditsCanvas = credits;
     }
 
     static void GameFinal()

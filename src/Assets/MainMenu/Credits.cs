@@ -4,6 +4,7 @@ public class Credits : MonoBehaviour
 {
     public Sprite Normal;
     public Sprite Hover;
+    public GameObject CreditsCanvas;
 
     private SpriteRenderer sr;
 
@@ -31,5 +32,7 @@ public class Credits : MonoBehaviour
 
     void OnMouseDown()
     {
+        //show or hide the credits
+        CreditsCanvas.SetActive(!CreditsCanvas.activeSelf);
     }
 }

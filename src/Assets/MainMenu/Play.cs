@@ -32,6 +32,6 @@ public class Play : MonoBehaviour
     void OnMouseDown()
     {
         //load next level
-        Application.LoadLevel("Telmevan");
+        Application.LoadLevel("Game_Final");
     }
 }

@@ -139,6 +139,7 @@ public class PlayerController : MonoBehaviour
         m_playerNumber = _player;
         m_playerMovement.SetPlayer(m_playerNumber);
         m_playerResources.SetPlayer(m_playerNumber);
+        m_combatSystem.SetPlayer(m_playerNumber);
     }
 
     //allows combat

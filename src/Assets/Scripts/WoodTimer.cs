@@ -50,6 +50,9 @@ public class WoodTimer : MonoBehaviour {
 
     public void SetValue(float _value)
     {
-        m_slider.value = _value;
+        if (m_slider != null)
+        {
+            m_slider.value = _value;
+        }
     }
 }
