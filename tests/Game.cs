@@ -73,6 +73,13 @@ static class Game
         Frames(1);
     }
 
+    //a stick pushed for one frame and let go
+    public static void Flick(string _name, float _value)
+    {
+        Axis(_name, _value);
+        Axis(_name, 0);
+    }
+
     public static PlayerController Player(int _number)
     {
         return _number == 1 ? GameState.game.PSpawn.GetPlayer1() : GameState.game.PSpawn.GetPlayer2();

@@ -14,8 +14,7 @@ public class JobTests
         Game.Load("MainMenu");
         Game.Frames(1);
         Assert.Equal("playSelect", Game.Sprite("Play"));
-        Game.Axis("C-Horizontal", 1);
-        Game.Axis("C-Horizontal", 0);
+        Game.Flick("C-Horizontal", 1);
         Assert.Equal("exitSelect", Game.Sprite("Exit"));
         Assert.Equal("playNormal", Game.Sprite("Play"));
         Game.Axis("C-Horizontal", -1);
@@ -198,8 +197,7 @@ public class JobTests
         Game.Tap(KeyCode.Joystick1Button4);
         Game.Tap(KeyCode.Joystick1Button5);
         Assert.Equal((10, 10, 0), (player.GetWood(), player.GetStone(), player.GetWater()));
-        Game.Axis("C-AimVertical", -1);
-        Game.Axis("C-AimVertical", 0);
+        Game.Flick("C-AimVertical", -1);
         Assert.Equal((0, 0), (player.GetWood(), player.GetStone()));
         Assert.True(player.GetCombatSystem().CheckAbility(0));
     }
@@ -216,8 +214,7 @@ public class JobTests
         Assert.True(attack.gameObject.activeSelf);
         Game.Wait(0.3f);
         Assert.False(attack.gameObject.activeSelf);
-        Game.Axis("C-TriggerL", 1);
-        Game.Axis("C-TriggerL", 0);
+        Game.Flick("C-TriggerL", 1);
         ParticleSystem fire = Game.Player(1).transform.FindChild("Fire").GetComponent<ParticleSystem>();
         Assert.True(fire.isPlaying);
         Game.Wait(2);

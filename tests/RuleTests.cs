@@ -15,16 +15,14 @@ public class RuleTests
     {
         Game.Load("MainMenu");
         Game.Frames(1);
-        Game.Axis("C-Horizontal", -1);
-        Game.Axis("C-Horizontal", 0);
+        Game.Flick("C-Horizontal", -1);
         Assert.Equal("creditsSelect", Game.Sprite("Credits"));
         Assert.Equal("playNormal", Game.Sprite("Play"));
         Game.Tap(KeyCode.Joystick1Button0);
         Assert.NotNull(GameObject.Find("CreditsCanvas"));
         Game.Tap(KeyCode.Joystick1Button0);
         Assert.Null(GameObject.Find("CreditsCanvas"));
-        Game.Axis("C-Horizontal", 1);
-        Game.Axis("C-Horizontal", 0);
+        Game.Flick("C-Horizontal", 1);
         Assert.Equal("playSelect", Game.Sprite("Play"));
         Assert.Equal("creditsNormal", Game.Sprite("Credits"));
         Game.Axis("C-Horizontal", 1);
@@ -148,15 +146,13 @@ public class RuleTests
         Game.Tap(KeyCode.Joystick2Button4);
         Game.Tap(KeyCode.Joystick2Button5);
         player.IncreaseStone(6);
-        Game.Axis("C-AimVertical2", -1);
-        Game.Axis("C-AimVertical2", 0);
+        Game.Flick("C-AimVertical2", -1);
         Assert.Equal((4, 10, 4), (player.GetWood(), player.GetStone(), player.GetWater()));
         player.IncreaseWood(16);
         player.IncreaseStone(10);
         for (int i = 0; i < 2; i++)
         {
-            Game.Axis("C-AimVertical2", -1);
-            Game.Axis("C-AimVertical2", 0);
+            Game.Flick("C-AimVertical2", -1);
             Assert.Equal((10, 10), (player.GetWood(), player.GetStone()));
         }
         Assert.True(player.GetCombatSystem().CheckAbility(0));
@@ -167,11 +163,9 @@ public class RuleTests
     {
         Game.LoadFightStage();
         Transform player = Game.Player(1).transform;
-        Game.Axis("C-TriggerL", 1);
-        Game.Axis("C-TriggerL", 0);
+        Game.Flick("C-TriggerL", 1);
         Assert.False(player.FindChild("Fire").GetComponent<ParticleSystem>().isPlaying);
-        Game.Axis("C-TriggerR", 1);
-        Game.Axis("C-TriggerR", 0);
+        Game.Flick("C-TriggerR", 1);
         Game.Press(KeyCode.Joystick1Button0);
         Assert.True(player.FindChild("Attack").gameObject.activeSelf);
         Game.Release(KeyCode.Joystick1Button0);
