@@ -200,7 +200,7 @@ public class ResourceSpawner : MonoBehaviour {
             //checks if you're trying to spawn something in a filled square
             if (m_spawnareas[m_number].m_state == true)
             {
-                checkzone(1);
+                m_number = checkzone(1);
             }
             if (m_spawnareas[m_number].m_state == false)
             {
@@ -212,6 +212,10 @@ public class ResourceSpawner : MonoBehaviour {
         if (y == 2)
         {
             m_number = Random.Range(m_zonecount / 2 + m_zonecount / 10, m_zonecount);
+            if (m_spawnareas[m_number].m_state == true)
+            {
+                m_number = checkzone(2);
+            }
             if (m_spawnareas[m_number].m_state == false)
             {
                 return m_number;

@@ -32,13 +32,13 @@ public class RuleTests
     }
 
     [Fact]
-    public void EachPlayersResourcesStayOnItsHalfOfTheGrid()
+    public void ResourcesStayOnTheirPlayersHalfAndNeverShareASpot()
     {
         Game.Load("Game_Final");
         Game.Frames(1);
-        for (int i = 0; i < 60; i++)
+        for (int i = 0; i <= 60; i++)
         {
-            GameState.game.RController.ResourceDestroyed(i % 3 + 1, i % 2 + 1);
+            var spots = new System.Collections.Generic.HashSet<(float, float)>();
             foreach (string resource in new[] { "Stone", "Water", "Wood" })
             {
                 for (int player = 1; player <= 2; player++)
@@ -46,8 +46,10 @@ public class RuleTests
                     Vector3 position = Game.Resource(player, resource).position;
                     Assert.True(player == 1 ? position.x < 0 : position.x >= 0);
                     Assert.True(position.x % 2 == 0 && position.y % 2 == 0);
+                    Assert.True(spots.Add((position.x, position.y)), "two resources on " + (position.x, position.y));
                 }
             }
+            GameState.game.RController.ResourceDestroyed(i % 3 + 1, i % 2 + 1);
         }
     }
 
