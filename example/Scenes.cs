@@ -119,7 +119,7 @@ public static class Scenes
         GameObject player = Make(_name, s_prefabs);
         Add<PlayerController>(player, "m_woodTimerPrefab", Timer<WoodTimer>("WoodTimer"), "m_stoneTimerPrefab", Timer<StoneTimer>("StoneTimer"), "m_waterTimerPrefab", Timer<WaterTimer>("WaterTimer"));
         Add<PlayerMovement>(player, "m_speed", 4.0f);
-        Add<ResourceGathering>(player, "m_stoneLimitInput", 5, "m_woodTimeLimit", 1.0f, "m_waterTimeLimit", 1.0f);
+        Add<ResourceGathering>(player, "m_stoneLimitInput", 5, "m_stoneAddReqInput", 5, "m_woodTimeLimit", 1.0f, "m_waterTimeLimit", 1.0f);
         Add<CombatSystem>(player, "m_attackInput", 0.3f, "m_fireInput", 2.0f, "m_shieldInput", 2.0f, "m_speedInput", 2.0f, "m_buffInput", 2.0f);
         player.AddComponent<Animator>();
         player.AddComponent<BoxCollider2D>();

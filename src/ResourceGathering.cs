@@ -526,7 +526,7 @@ public class ResourceGathering : MonoBehaviour
         }
 
         //if the total (complete sets of the limit on button presses) rock counter exceeds your constant
-        if (m_stoneAddReq == m_stoneLimitInput)
+        if (m_stoneAddReq == m_stoneAddReqInput)
         {
             m_stoneAddReq = 0;
             m_stoning = false;
@@ -642,7 +642,7 @@ public class ResourceGathering : MonoBehaviour
             m_waterTimer += Time.deltaTime;
 
             //Until 100% is met
-            if (m_waterTimer < 1)
+            if (m_waterTimer < m_waterTimeLimit)
             {
                 m_playerController.SetWaterValue(m_waterTimer / m_waterTimeLimit);
             }

@@ -2,6 +2,7 @@
 // runs frames, and reads the scene and the lines the game printed.
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -99,6 +100,12 @@ static class Game
         Player(_player).transform.position = resource.position;
         Frames(1);
         return resource;
+    }
+
+    //gives a player's ResourceGathering another serialized setting, as a scene could hold it
+    public static void GatheringSetting(int _player, string _field, object _value)
+    {
+        typeof(ResourceGathering).GetField(_field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Player(_player).GetComponent<ResourceGathering>(), _value);
     }
 
     public static string Text(string _hud, string _child)

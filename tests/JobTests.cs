@@ -64,6 +64,7 @@ public class JobTests
         Game.Load("Game_Final");
         Game.Frames(2);
         Transform world = GameObject.Find("WorldSpawner").transform;
+        Assert.InRange(GameState.game.WController.GetUsableRegion().x, GameObject.Find("WallLeft").transform.position.x, 0);
         Assert.Equal(17.78f / 19.2f, GameObject.Find("Background(Clone)").transform.localScale.x, 3);
         Assert.Equal(0, GameObject.Find("Fence(Clone)").transform.position.x);
         Assert.Equal(new[] { "WallBottom", "WallLeft", "WallRight", "WallTop" }, Enumerable.Range(0, world.childCount).Select(i => world.GetChild(i).gameObject.name).Where(n => n.StartsWith("Wall")).Distinct().OrderBy(n => n));
@@ -133,6 +134,12 @@ public class JobTests
         Assert.Equal(1, Game.Player(1).GetStone());
         Assert.Equal("1", Game.Text("Player1HUD(Clone)", "StoneText"));
         Assert.Contains("Sounds: one shot collectStone", Game.Output);
+        Game.GatheringSetting(1, "m_stoneAddReqInput", 2); //a stone that moves on after 2 stones
+        Vector3 stone = Game.Resource(1, "Stone").position;
+        for (int i = 0; i < 5; i++)
+            Game.Tap(KeyCode.Joystick1Button0);
+        Assert.Equal(2, Game.Player(1).GetStone());
+        Assert.NotEqual(stone, Game.Resource(1, "Stone").position);
     }
 
     [Fact]
@@ -163,6 +170,12 @@ public class JobTests
         Assert.Contains("Sounds: one shot collectWater", Game.Output);
         Assert.Null(GameObject.Find("WaterTimer(Clone)"));
         Assert.NotEqual(water, Game.Resource(1, "Water").position);
+        Game.GatheringSetting(1, "m_waterTimeLimit", 2.0f); //a water that fills in 2 s
+        Game.StandOn(1, "Water");
+        Game.Tap(KeyCode.Joystick1Button0);
+        Input.SetKey(KeyCode.Joystick1Button0, true);
+        Game.Wait(1.2f);
+        Assert.Equal(0.6f, GameObject.Find("WaterTimer(Clone)").GetComponent<Slider>().value, 1);
     }
 
     [Fact]

@@ -88,7 +88,7 @@ public class WorldController : MonoBehaviour {
         m_screenBottom = (-resolution.y + (m_wallBoundsY.y / (3)));
         m_screenTop = (resolution.y - (m_wallBoundsY.y / (3)));
 
-        m_usableSize.x = m_screenLeft - (m_wallBoundsX.y / 2);
+        m_usableSize.x = m_screenLeft + (m_wallBoundsX.y / 2);
         m_usableSize.y = m_screenTop - (m_wallBoundsX.y / 2);
 
         /* now it is necessary to set the actual starting position of the
