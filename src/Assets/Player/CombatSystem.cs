@@ -45,8 +45,7 @@ public class CombatSystem : MonoBehaviour
 
         m_playerTransform = gameObject.GetComponent<Transform>();
 
-        Transform t_attackPart = transform.FindChild("Attack");
-        m_attackPart = t_attackPart.gameObject;
+        m_attackPart = transform.FindChild("Attack").gameObject;
 
         Physics2D.IgnoreCollision(m_attackPart.GetComponent<Collider2D>(), gameObject.GetComponent<Collider2D>());
 

@@ -77,7 +77,7 @@ public class StageController : MonoBehaviour
         GameState.game.VoiceController.SC_Start();
 
 
-        m_timeHUD = (GameObject)Instantiate(m_timeHUDPrefab);
+        m_timeHUD = Instantiate(m_timeHUDPrefab);
         m_timeHUD.transform.SetParent(GameState.game.UICanvas.transform, false);
 
         m_timeScript = m_timeHUD.GetComponent<TimeHUD>();
