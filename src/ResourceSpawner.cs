@@ -20,12 +20,12 @@ public class ResourceSpawner : MonoBehaviour {
     private Vector2 m_minimumbounds;
     private System.Collections.Generic.List<Spawnzone> m_spawnareas;
     private int m_playernum;
-    private int m_rockcount;
-    private int m_woodcount;
-    private int m_watercount;
-    private int m_rockcount2;
-    private int m_woodcount2;
-    private int m_watercount2;
+    private int m_rockzone;
+    private int m_woodzone;
+    private int m_waterzone;
+    private int m_rockzone2;
+    private int m_woodzone2;
+    private int m_waterzone2;
     private int m_randselect;
     private int m_zonecount;
     private float m_spawnx;
@@ -38,9 +38,9 @@ public class ResourceSpawner : MonoBehaviour {
 
     public void SC_Start()
     {
-        m_rockcount = 0;
-        m_watercount = 0;
-        m_woodcount = 0;
+        m_rockzone = 0;
+        m_waterzone = 0;
+        m_woodzone = 0;
 
         m_spawnareas = new System.Collections.Generic.List<Spawnzone>();
         
@@ -63,19 +63,19 @@ public class ResourceSpawner : MonoBehaviour {
         m_player1stone = Instantiate(m_stone, new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0), Quaternion.identity) as GameObject;
         m_player1stone.transform.SetParent(transform);
         m_spawnareas[m_randselect].m_state = true; //pos
-        m_rockcount = m_randselect;
+        m_rockzone = m_randselect;
 
         m_randselect = checkzone(1);
         m_player1water = Instantiate(m_water, new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0), Quaternion.identity) as GameObject;
         m_player1water.transform.SetParent(transform);
         m_spawnareas[m_randselect].m_state = true; //pos
-        m_watercount = m_randselect;
+        m_waterzone = m_randselect;
 
         m_randselect = checkzone(1);
         m_player1wood = Instantiate(m_wood, new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0), Quaternion.identity) as GameObject;
         m_player1wood.transform.SetParent(transform);
         m_spawnareas[m_randselect].m_state = true; //pos
-        m_woodcount = m_randselect;
+        m_woodzone = m_randselect;
         
         
 
@@ -85,19 +85,19 @@ public class ResourceSpawner : MonoBehaviour {
         m_player2stone = Instantiate(m_stone, new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0), Quaternion.identity) as GameObject;
         m_player2stone.transform.SetParent(transform);
         m_spawnareas[m_randselect].m_state = true; //pos
-        m_rockcount2 = m_randselect;
+        m_rockzone2 = m_randselect;
         
         m_randselect = checkzone(2);
         m_player2water = Instantiate(m_water, new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0), Quaternion.identity) as GameObject;
         m_player2water.transform.SetParent(transform);
         m_spawnareas[m_randselect].m_state = true; //pos
-        m_watercount2 = m_randselect;
+        m_waterzone2 = m_randselect;
 
         m_randselect = checkzone(2);
         m_player2wood = Instantiate(m_wood, new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0), Quaternion.identity) as GameObject;
         m_player2wood.transform.SetParent(transform);
         m_spawnareas[m_randselect].m_state = true; //pos
-        m_woodcount2 = m_randselect;
+        m_woodzone2 = m_randselect;
     }
 
     public void SC_Update()
@@ -110,10 +110,9 @@ public class ResourceSpawner : MonoBehaviour {
     //kind of an array assignment function more complicated to enable argumentation for rock/water/wood
     //also able to inject -what player of wood to be destroyed
     // 0 is garbage. 1 is rock. 2 is wood. 3 is water.
-    public void ResourceDestroyed(int k, int l) //with k being the resource type, and l being the destruction and assignment of the item.
+    public void ResourceDestroyed(int _type, int _player) //with _type being the resource type, and _player the player whose item is destroyed and assigned again.
     {
-        int type = k;
-        switch (type)
+        switch (_type)
         {
 
             case 0:
@@ -121,107 +120,107 @@ public class ResourceSpawner : MonoBehaviour {
 
 
             case 1:
-            if(l ==1)
+            if(_player ==1)
 			{
-            m_spawnareas[m_rockcount].m_state = false;
+            m_spawnareas[m_rockzone].m_state = false;
 
             m_randselect = checkzone(1);
             m_player1stone.transform.position = new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0);
             m_spawnareas[m_randselect].m_state = true; //pos
-            m_rockcount = m_randselect;
+            m_rockzone = m_randselect;
 			}
 
-            if (l == 2)
+            if (_player == 2)
 			{
-            m_spawnareas[m_rockcount2].m_state = false;
+            m_spawnareas[m_rockzone2].m_state = false;
             m_randselect = checkzone(2);
             m_player2stone.transform.position = new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0);
             m_spawnareas[m_randselect].m_state = true; //pos
-            m_rockcount2 = m_randselect;
+            m_rockzone2 = m_randselect;
 			}
             break; 
 
             case 2:
-            if(l == 1)
+            if(_player == 1)
 			{
-			m_spawnareas[m_woodcount].m_state = false; //old spawn set to free
+			m_spawnareas[m_woodzone].m_state = false; //old spawn set to free
 
             m_randselect = checkzone(1);
             m_player1wood.transform.position = new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0);
             m_spawnareas[m_randselect].m_state = true; //new spawn set to true
-            m_woodcount = m_randselect;
+            m_woodzone = m_randselect;
 			}
 
-            if (l == 2)
+            if (_player == 2)
 			{
-			Debug.Log(m_spawnareas[m_woodcount2].m_state);
-            m_spawnareas[m_woodcount2].m_state = false;
+			Debug.Log(m_spawnareas[m_woodzone2].m_state);
+            m_spawnareas[m_woodzone2].m_state = false;
             m_randselect = checkzone(2);
             m_player2wood.transform.position = new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0);
             m_spawnareas[m_randselect].m_state = true; //pos
-            m_woodcount2 = m_randselect;
-			Debug.Log(m_spawnareas[m_woodcount2].m_state);
+            m_woodzone2 = m_randselect;
+			Debug.Log(m_spawnareas[m_woodzone2].m_state);
 			}
             break;
 
             case 3:
-            if(l == 1)
+            if(_player == 1)
 			{
 
-            m_spawnareas[m_watercount].m_state = false;
+            m_spawnareas[m_waterzone].m_state = false;
 
             m_randselect = checkzone(1);
             m_player1water.transform.position = new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0);
             m_spawnareas[m_randselect].m_state = true; //pos
-            m_watercount = m_randselect;
+            m_waterzone = m_randselect;
 			}
 
-            if (l == 2)
+            if (_player == 2)
 			{
-			m_spawnareas[m_watercount2].m_state = false;
+			m_spawnareas[m_waterzone2].m_state = false;
             m_randselect = checkzone(2);
             m_player2water.transform.position = new Vector3(m_spawnareas[m_randselect].m_xpos, m_spawnareas[m_randselect].m_ypos, 0);
             m_spawnareas[m_randselect].m_state = true; //pos
-            m_watercount2 = m_randselect;
+            m_waterzone2 = m_randselect;
 			}
             break;
         } 
     }
 
     //this part of the script checks for any open zone within the confined limitations that aren't currently filled. (set true)
-    private int checkzone(int y)
+    private int checkzone(int _player)
     {
-        int m_number = 0;
+        int zone = 0;
 
         //checks only for player 1 (left side)
-        if (y == 1)
+        if (_player == 1)
         {
-            m_number = Random.Range(m_zonecount / 10, m_zonecount / 2);
+            zone = Random.Range(m_zonecount / 10, m_zonecount / 2);
             //checks if you're trying to spawn something in a filled square
-            if (m_spawnareas[m_number].m_state == true)
+            if (m_spawnareas[zone].m_state == true)
             {
-                m_number = checkzone(1);
+                zone = checkzone(1);
             }
-            if (m_spawnareas[m_number].m_state == false)
+            if (m_spawnareas[zone].m_state == false)
             {
-                return m_number;
+                return zone;
             }
         }
 
         //checks only for player 2 (right side)
-        if (y == 2)
+        if (_player == 2)
         {
-            m_number = Random.Range(m_zonecount / 2 + m_zonecount / 10, m_zonecount);
-            if (m_spawnareas[m_number].m_state == true)
+            zone = Random.Range(m_zonecount / 2 + m_zonecount / 10, m_zonecount);
+            if (m_spawnareas[zone].m_state == true)
             {
-                m_number = checkzone(2);
+                zone = checkzone(2);
             }
-            if (m_spawnareas[m_number].m_state == false)
+            if (m_spawnareas[zone].m_state == false)
             {
-                return m_number;
+                return zone;
             }
         } 
-        return m_number;
+        return zone;
     }
 
 	// Update is called once per frame
