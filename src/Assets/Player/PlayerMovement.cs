@@ -88,7 +88,7 @@ public class PlayerMovement : MonoBehaviour {
         if (m_horizontaldir > 0 || m_horizontaldir < 0 || m_verticledir > 0 || m_verticledir < 0)
         {
             //if it isnt it sets the rotation of the model
-            m_transform.eulerAngles = new Vector3(0, 0, -1 * (Mathf.Atan2(m_verticledir, m_horizontaldir) * 180 / 3.1415927f) - 90);
+            m_transform.eulerAngles = new Vector3(0, 0, -1 * (Mathf.Atan2(m_verticledir, m_horizontaldir) * 180 / Mathf.PI) - 90);
             //then sets the animation state
             m_animation.SetInteger("MovementType", 3);
         }
