@@ -83,10 +83,10 @@ public class WorldController : MonoBehaviour {
         m_wallCount.y = (int)((resolution.y * 2) / m_wallBoundsY.x) + 2;
 
         //based on wall bounds and screen resolution calculate the screen edges
-        m_screenLeft = (-resolution.x + (m_wallBoundsX.y / (3)));
-        m_screenRight = (resolution.x - (m_wallBoundsX.y / (3)));
-        m_screenBottom = (-resolution.y + (m_wallBoundsY.y / (3)));
-        m_screenTop = (resolution.y - (m_wallBoundsY.y / (3)));
+        m_screenLeft = (-resolution.x + (m_wallBoundsX.y / 3));
+        m_screenRight = (resolution.x - (m_wallBoundsX.y / 3));
+        m_screenBottom = (-resolution.y + (m_wallBoundsY.y / 3));
+        m_screenTop = (resolution.y - (m_wallBoundsY.y / 3));
 
         m_usableSize.x = m_screenLeft + (m_wallBoundsX.y / 2);
         m_usableSize.y = m_screenTop - (m_wallBoundsX.y / 2);
